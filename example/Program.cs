@@ -38,9 +38,9 @@ public static class Program
                 case "release": EasyJoystick.Release(words[1]); break;
                 case "air": RobotController.isOnGround = false; break;
                 case "ground": RobotController.isOnGround = true; break;
-                case "move": look.player.position = Read(words); break;
+                case "move": look.player?.position = Read(words); break;
                 case "spawn": Spawn(Read(words)); break;
-                case "hide": look.player.gameObject.activeSelf = false; break;
+                case "hide": look.player?.gameObject.activeSelf = false; break;
                 case "disable": joystick.SendMessage("OnDisable"); break;
             }
             foreach (var gameObject in scene) gameObject.SendMessage("Update");

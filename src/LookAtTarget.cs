@@ -13,7 +13,7 @@ public class LookAtTarget : MonoBehaviour
 	{
 		if (!player || !player.gameObject.activeSelf || !player.transform.root.gameObject.activeSelf) 
 		{
-			player = GameObject.FindWithTag("Player").transform;
+			player = GameObject.FindWithTag("Player")?.transform;
 		}
 	}
 	
@@ -23,7 +23,7 @@ public class LookAtTarget : MonoBehaviour
 		// root, is replaced.
 		if (!player || !player.gameObject.activeSelf || !player.transform.root.gameObject.activeSelf) 
 		{
-			player = GameObject.FindWithTag("Player").transform;
+			player = GameObject.FindWithTag("Player")?.transform;
 		}
 		transform.LookAt(player);
 	}

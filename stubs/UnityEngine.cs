@@ -62,7 +62,10 @@ public class Transform : Component
     public Vector3 position, forward;
     public Transform parent;
     public Transform root => parent ? parent.root : this;
-    public void LookAt(Transform target) => forward = Vector3.Normalize(target.position - position);
+    public void LookAt(Transform target)
+    {
+        if (target) forward = Vector3.Normalize(target.position - position);
+    }
 }
 
 public class Animator : Component

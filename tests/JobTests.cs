@@ -31,7 +31,8 @@ public class JobTests
     [Fact]
     public void CameraFindsAndFollowsPlayer()
     {
-        Assert.Equal(new[] { " looks <0, 0, 1>", " looks <1, 0, 0>", " looks <1, 0, 0>", " looks <0, 0, -1>" },
-            Run("ground\nmove 5 0 0\nspawn 0 0 -5\nhide"));
+        for (UnityEngine.GameObject found; (found = UnityEngine.GameObject.FindWithTag("Player")) != null;) found.activeSelf = false;
+        Assert.Equal(new[] { " looks <0, 0, 1>", " looks <1, 0, 0>", " looks <1, 0, 0>", " looks <0, 0, -1>", " looks <0, 0, -1>", " looks <1, 0, 0>" },
+            Run("ground\nmove 5 0 0\nspawn 0 0 -5\nhide\nhide\nspawn 5 0 0"));
     }
 }
